@@ -44,6 +44,8 @@ namespace XMLManager
                 int NumberHour = System.Convert.ToInt32(Hour);
                 if (Half == "PM" && NumberHour != 12)
                     NumberHour = NumberHour + 12;
+                if (Half == "AM" && NumberHour == 12)
+                    NumberHour = 0;
 
                 ScheduleTime = NumberHour + ":" + Minute + ":" + Second;
             }
