@@ -21,7 +21,7 @@ namespace XMLManager
 
                         Stream file;
                         var dirName = filePath;
-                        var dirPath = dirName.Substring(0, filePath.LastIndexOf('\\'));
+                        var dirPath = dirName.Substring(0, filePath.LastIndexOf(Path.DirectorySeparatorChar));
                         if (Directory.Exists(dirPath) == false)
                             Directory.CreateDirectory(dirPath);
 
