@@ -21,7 +21,15 @@ namespace XMLManager.Example
             }
 
             profile.Schedule = ProfileScheduleFormat.FormatScheduleStringBeforeDBInsertion(args[1]);
-            XMLGenerator.SaveXML(args[2], profile, typeof(Profile));
+            try
+            {
+                XMLGenerator.SaveXML(args[2], profile, typeof(Profile));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("cannot save the profile to " + args[2] + ": " + ex.Message);
+                return 1;
+            }
 
             var saved = XMLParser.ParseXML(args[2], typeof(Profile));
             Console.WriteLine(XMLGenerator.CreateXMLString(saved, typeof(Profile)));

@@ -21,7 +21,7 @@ namespace XMLManager
 
                         Stream file;
                         var dirName = filePath;
-                        var dirPath = dirName.Substring(0, filePath.LastIndexOf(Path.DirectorySeparatorChar));
+                        var dirPath = Path.GetDirectoryName(Path.GetFullPath(dirName));
                         if (Directory.Exists(dirPath) == false)
                             Directory.CreateDirectory(dirPath);
 
@@ -41,7 +41,10 @@ namespace XMLManager
                             }
                         }
                         catch (Exception)
-                        { }
+                        {
+                            File.Delete(filePath);
+                            throw;
+                        }
 
                         if (File.Exists(filePath_tmp) && File.Exists(filePath))
                         {
@@ -77,16 +80,22 @@ namespace XMLManager
                                 Thread.Sleep(100);
                             }
                         }
+
+                        if (File.Exists(filePath))
+                            throw new IOException("Could not replace " + filePath_tmp + " with " + filePath);
                         mtx.ReleaseMutex();
                     }
                     catch (Exception)
                     {
                         mtx.ReleaseMutex();
+                        throw;
                     }
                 }
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
 
         }
 

@@ -78,6 +78,31 @@ namespace XMLManager.Tests
 
             Assert.False(File.Exists(path + ".tmp"));
             Assert.Equal("HR", ((Profile)XMLParser.ParseXML(path, typeof(Profile))).Name);
+
+            var cwd = Directory.GetCurrentDirectory();
+            try
+            {
+                Directory.SetCurrentDirectory(dir);
+                XMLGenerator.SaveXML("bare.xml", NewProfile("Bare"), typeof(Profile));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+            }
+            Assert.Equal("Bare", ((Profile)XMLParser.ParseXML(Path.Combine(dir, "bare.xml"), typeof(Profile))).Name);
+        }
+
+        [Fact]
+        public void SaveXML_ThrowsOnFailureAndKeepsTheSavedFile()
+        {
+            var path = Path.Combine(dir, "profile.xml");
+            XMLGenerator.SaveXML(path, NewProfile("Finance"), typeof(Profile));
+
+            Assert.ThrowsAny<InvalidOperationException>(() => XMLGenerator.SaveXML(path, new ErrorsDDC(), typeof(Profile)));
+            Assert.False(File.Exists(path + ".tmp"));
+            Assert.Equal("Finance", ((Profile)XMLParser.ParseXML(path, typeof(Profile))).Name);
+
+            Assert.ThrowsAny<IOException>(() => XMLGenerator.SaveXML(Path.Combine(path, "sub.xml"), NewProfile("HR"), typeof(Profile)));
         }
 
         [Fact]
