@@ -19,42 +19,36 @@ namespace XMLManager
                         mtx.WaitOne();
                         var writer = new XmlSerializer(objType);
 
-                        Stream file;
-                        var dirName = filePath;
-                        var dirPath = Path.GetDirectoryName(Path.GetFullPath(dirName));
+                        var dirPath = Path.GetDirectoryName(Path.GetFullPath(filePath));
                         if (Directory.Exists(dirPath) == false)
                             Directory.CreateDirectory(dirPath);
 
-                        var filePath_tmp = filePath;
-
-                        filePath += ".tmp";
-
-                        XmlWriter XWriter;
+                        var filePath_tmp = filePath + ".tmp";
 
                         try
                         {
-                            using (file = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None, 1024, FileOptions.WriteThrough))
+                            using (var file = new FileStream(filePath_tmp, FileMode.Create, FileAccess.Write, FileShare.None, 1024, FileOptions.WriteThrough))
                             {
-                                XWriter = new XmlTextWriter(file, System.Text.Encoding.Unicode);
+                                var XWriter = new XmlTextWriter(file, System.Text.Encoding.Unicode);
                                 writer.Serialize(XWriter, obj);
                                 XWriter.Close();
                             }
                         }
                         catch (Exception)
                         {
-                            File.Delete(filePath);
+                            File.Delete(filePath_tmp);
                             throw;
                         }
 
-                        if (File.Exists(filePath_tmp) && File.Exists(filePath))
+                        if (File.Exists(filePath) && File.Exists(filePath_tmp))
                         {
                             var attemptsCnt = 0;
-                            while (File.Exists(filePath_tmp) && File.Exists(filePath) && attemptsCnt < 3)
+                            while (File.Exists(filePath) && File.Exists(filePath_tmp) && attemptsCnt < 3)
                             {
                                 try
                                 {
-                                    if (File.Exists(filePath_tmp) && File.Exists(filePath))
-                                        File.Delete(filePath_tmp);
+                                    if (File.Exists(filePath) && File.Exists(filePath_tmp))
+                                        File.Delete(filePath);
                                 }
                                 catch (Exception)
                                 { }
@@ -63,14 +57,14 @@ namespace XMLManager
                             }
                         }
 
-                        if (File.Exists(filePath))
+                        if (File.Exists(filePath_tmp))
                         {
                             var attemptsCnt = 0;
-                            while (File.Exists(filePath) && attemptsCnt < 3)
+                            while (File.Exists(filePath_tmp) && attemptsCnt < 3)
                             {
                                 try
                                 {
-                                    File.Move(filePath, filePath_tmp);
+                                    File.Move(filePath_tmp, filePath);
                                 }
                                 catch (Exception)
                                 { }
@@ -81,8 +75,8 @@ namespace XMLManager
                             }
                         }
 
-                        if (File.Exists(filePath))
-                            throw new IOException("Could not replace " + filePath_tmp + " with " + filePath);
+                        if (File.Exists(filePath_tmp))
+                            throw new IOException("Could not replace " + filePath + " with " + filePath_tmp);
                         mtx.ReleaseMutex();
                     }
                     catch (Exception)
