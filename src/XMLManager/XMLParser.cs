@@ -23,10 +23,8 @@ namespace XMLManager
                     file.Close();
                 }
             }
-            catch (Exception ex)
-            {
-                var dummyString = ex.Message;
-            }
+            catch (Exception)
+            { }
             return obj;
         }
 
